@@ -2,8 +2,8 @@
 
 namespace BraveNor.AuthorisationEntities
 {
-    using System.Data.Objects;
-    using System.Data.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.EntityClient;
     using System.Xml.Serialization;
     
     /// <summary>

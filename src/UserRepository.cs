@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Linq;
 
 namespace BraveNor.AuthorisationEntities
@@ -151,7 +151,7 @@ namespace BraveNor.AuthorisationEntities
                 context.AttachTo("Users", user);
                 // Marking the whole entity Modified writes every column from the caller's object,
                 // so any field the caller left unset is saved as unset.
-                context.ObjectStateManager.ChangeObjectState(user, System.Data.EntityState.Modified);
+                context.ObjectStateManager.ChangeObjectState(user, System.Data.Entity.EntityState.Modified);
                 context.SaveChanges();
 
                 PerformAudit(user, string.Format("User updated: {0}", user.UserName));
