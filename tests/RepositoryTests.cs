@@ -117,8 +117,8 @@ namespace BraveNor.AuthorisationEntities.Tests
             AddApplication("APP");
             InsertUser("ann");
 
-            Assert.Equal("ann", users.GetUserByUserName("ANN", "APP").UserName);
-            Assert.Equal("ann", users.GetUserByUserName(7, "Ann", "APP").UserName);
+            Assert.Equal("ann", users.GetUserByUserName("ANN", "APP")?.UserName);
+            Assert.Equal("ann", users.GetUserByUserName(7, "Ann", "APP")?.UserName);
             Assert.Null(users.GetUserByUserName("bob", "APP"));
             Assert.Null(users.GetUserByUserName(7, "bob", "APP"));
 
@@ -221,8 +221,8 @@ namespace BraveNor.AuthorisationEntities.Tests
             AddApplication("APP");
             InsertUser("ann");
 
-            Assert.Equal("ann", users.AuthoriseUser("ANN", "Secret", "app").UserName);
-            Assert.Equal("ann", users.AuthoriseUser(7, "ann", "Secret", "APP").UserName);
+            Assert.Equal("ann", users.AuthoriseUser("ANN", "Secret", "app")?.UserName);
+            Assert.Equal("ann", users.AuthoriseUser(7, "ann", "Secret", "APP")?.UserName);
 
             Assert.Equal(new[]
             {
